@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Timers;
+
+namespace WallpaperChangerLite
+{
+  /// <summary>
+  /// Walks the selected image list in order, applying one image per tick and wrapping back to the
+  /// first.
+  /// </summary>
+  public sealed class RotationTimer
+  {
+    // constructor
+    public RotationTimer(WallpaperState app)
+    {
+      // for callback to change wallpaper on timer tick
+      this.source = app;
+      // Holds the interval in seconds once Start has run.
+      appCounter = 1;
+
+      // 0 means the beginning of the list
+      appFilePathCounter = 0;
+
+      // wallpaper setter
+      wallpaper = new WallpaperSetter();
+      // A Windows Forms timer ticks on the UI thread, so OnTick may touch the shared state without
+      // locking.
+      timer = new System.Windows.Forms.Timer();
+      timer.Tick += new EventHandler(OnTick);
+    }
+
+    // interval used when the requested amount is not positive
+    private static int minimumInterval = 1 * 1000;
+
+    // Minimum allowed interval in seconds.  Prevents GUI thread starvation at quick changes.
+    private static int minimumSecondInterval = 5;
+
+    // called to update the timer interval (how often to change the wallpaper)
+    // and start the timer
+    public void Start(int time, g measure)
+    {
+      // source is what we use to get the images, it cannot be null
+      if (source == null)
+      {
+        // With no source the timer is never enabled.
+        return;
+      }
+
+      // start again at the beginning of the list
+      appFilePathCounter = 0;
+
+      // calculate number of seconds by mulitplying together
+      appCounter = CalculateTimerInterval(time, measure);
+
+      // "appCounter" is in seconds, the timer wants milliseconds
+      timer.Interval = appCounter * 1000;
+
+      // enable the timer if it isn't enabled
+      if (!timer.Enabled)
+      {
+        // Calling Start again while running only changes the interval and resets the position.
+        timer.Enabled = true;
+      }
+    }
+
+    // stop the clock to save CPU time
+    public void Stop()
+    {
+      timer.Enabled = false;
+
+      // and set things to go back to where they should be
+      appFilePathCounter = 0;
+      // The value is in milliseconds, not the seconds this field holds after Start.
+      appCounter = minimumInterval;
+    }
+
+    // calculate the time interval
+    // and convert it to such that it is a legal interval
+    private int CalculateTimerInterval(int amount, g measure)
+    {
+      int result = minimumInterval;
+      // Zero or negative amounts fall back to the one-second minimum, which bypasses the
+      // five-second floor for seconds.
+      if (amount <= 0)
+      {
+        return result;
+      }
+      switch (measure)
+      {
+        // Example: 3 seconds becomes 5; 12 seconds stays 12.
+        case g.seconds:
+          if (amount < minimumSecondInterval)
+          {
+            result = minimumSecondInterval;
+          }
+          else
+          {
+            result = amount;
+          }
+          break;
+        case g.minutes:
+          // Example: 2 minutes gives 120 seconds.
+          result = amount * (60);
+          break;
+        case g.hours:
+          result = amount * (60 * 60);
+          break;
+        case g.days:
+          // One day is 86400 seconds; multiplied by 1000 in Start, about 24 days or more overflows
+          // an int.
+          result = amount * (60 * 60 * 24);
+          break;
+      }
+      return result;
+    }
+
+    // timer tick handler
+    public void OnTick(Object source, EventArgs e)
+    {
+      if (this.source == null)
+      {
+        appFilePathCounter = 0;
+        return;
+      }
+
+      List<WallpaperItem> List = this.source.AllSelectedImages();
+      if (List == null)
+      {
+        appFilePathCounter = 0;
+        return;
+      }
+      if (List.Count <= 0)
+      {
+        appFilePathCounter = 0;
+        return;
+      }
+      // The list may have shrunk since the last tick, so an index past the end goes back to the
+      // first image.
+      if (List.Count <= appFilePathCounter)
+      {
+        appFilePathCounter = 0;
+      }
+
+      WallpaperItem file = List[appFilePathCounter];
+      wallpaper.Apply(file.FilePath(), this.source.GetPlacement(), this.source.GetBackgroundColor());
+      // The counter points to the next image to show.
+      appFilePathCounter++;
+    }
+
+    private WallpaperState source;
+    private WallpaperSetter wallpaper;
+    private int appCounter;
+    private System.Windows.Forms.Timer timer;
+    private int appFilePathCounter;
+  }
+}
