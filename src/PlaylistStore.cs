@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
+using WallpaperChangerLite;
 
 /// <summary>
 /// Reads in playlist data, or writes playlist data to disk.
@@ -70,7 +71,7 @@ public sealed class PlaylistStore
 			XmlElement img = playlist.CreateElement(StringTable.Lookup(1048528675));
 			// Each item becomes one element holding its path in a single attribute, in list order,
 			// which is the order LoadPlaylist reads them back.
-			img.SetAttribute(StringTable.Lookup(1048528659), wall.dy());
+			img.SetAttribute(StringTable.Lookup(1048528659), wall.GetPath());
 
 			root.AppendChild(img);
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using WallpaperChangerLite;
 
 static class Program
 {
@@ -51,9 +52,9 @@ static class Program
 				// construct the UI-controlling facade
 				WallpaperState app_helper = new WallpaperState();
 				// set the colors of the UI in the app
-				app_helper.ae(border);
+				app_helper.SetBackgroundColor(border);
 				// set the image placement cue of the UI in the app
-				app_helper.ae(cue);
+				app_helper.SetStyle(cue);
 
 				// construct the wallpaper setter
 				WallpaperManager setter = new WallpaperManager(app_helper);
@@ -62,7 +63,7 @@ static class Program
 				MainForm main_form = new MainForm(setter, app_helper, settings);
 
 				// register the main window with the application state
-				app_helper.ae(main_form);
+				app_helper.SetObserver(main_form);
 
 				// restore the program state
 				setter.SetStatusView(settings);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using WallpaperChangerLite;
 
 /// <summary>
 /// Links the view's buttons to the WallpaperState model and the rotation timer. The views are
@@ -176,7 +177,7 @@ public sealed class WallpaperManager
         if (item == null)
             return;
 
-        _setter.Apply(item.GetPath(), _model.GetStyle(), _model.GetBackgroundColor());
+        _setter.Apply(item.GetPath(), _model.GetPlacement(), _model.GetBackgroundColor());
         // Records the path so a later resume can continue after it.
         _statusView.WriteSetting(StringTable.Lookup(1048527953), item.GetPath());
     }

@@ -29,15 +29,15 @@ namespace WallpaperChangerLite
       timer.Tick += new EventHandler(OnTick);
     }
 
-    // interval used when the requested amount is not positive
-    private static int minimumInterval = 1 * 1000;
+    // interval in seconds used when the requested amount is not positive
+    private static int minimumInterval = 1;
 
     // Minimum allowed interval in seconds.  Prevents GUI thread starvation at quick changes.
     private static int minimumSecondInterval = 5;
 
     // called to update the timer interval (how often to change the wallpaper)
     // and start the timer
-    public void Start(int time, g measure)
+    public void Start(int time, IntervalUnit measure)
     {
       // source is what we use to get the images, it cannot be null
       if (source == null)
@@ -70,13 +70,12 @@ namespace WallpaperChangerLite
 
       // and set things to go back to where they should be
       appFilePathCounter = 0;
-      // The value is in milliseconds, not the seconds this field holds after Start.
       appCounter = minimumInterval;
     }
 
     // calculate the time interval
     // and convert it to such that it is a legal interval
-    private int CalculateTimerInterval(int amount, g measure)
+    private int CalculateTimerInterval(int amount, IntervalUnit measure)
     {
       int result = minimumInterval;
       // Zero or negative amounts fall back to the one-second minimum, which bypasses the
@@ -88,7 +87,7 @@ namespace WallpaperChangerLite
       switch (measure)
       {
         // Example: 3 seconds becomes 5; 12 seconds stays 12.
-        case g.seconds:
+        case IntervalUnit.seconds:
           if (amount < minimumSecondInterval)
           {
             result = minimumSecondInterval;
@@ -98,14 +97,14 @@ namespace WallpaperChangerLite
             result = amount;
           }
           break;
-        case g.minutes:
+        case IntervalUnit.minutes:
           // Example: 2 minutes gives 120 seconds.
           result = amount * (60);
           break;
-        case g.hours:
+        case IntervalUnit.hours:
           result = amount * (60 * 60);
           break;
-        case g.days:
+        case IntervalUnit.days:
           // One day is 86400 seconds; multiplied by 1000 in Start, about 24 days or more overflows
           // an int.
           result = amount * (60 * 60 * 24);
@@ -142,7 +141,7 @@ namespace WallpaperChangerLite
       }
 
       WallpaperItem file = List[appFilePathCounter];
-      wallpaper.Apply(file.FilePath(), this.source.GetPlacement(), this.source.GetBackgroundColor());
+      wallpaper.Apply(file.GetPath(), this.source.GetPlacement(), this.source.GetBackgroundColor());
       // The counter points to the next image to show.
       appFilePathCounter++;
     }

@@ -30,6 +30,11 @@ namespace WallpaperChangerLite
       return Text;
     }
 
+    public string GetPath()
+    {
+      return Path;
+    }
+
     public override bool Equals(object obj)
     {
       if (obj is WallpaperItem)

@@ -32,7 +32,7 @@ namespace WallpaperChangerLite
     [DllImport("user32.dll")]
     static extern bool SetSysColors(int element, int[] elements, uint[] color);
 
-    public void Apply(string path, c choice, System.Drawing.Color backgroundColor)
+    public void Apply(string path, WallpaperStyle choice, System.Drawing.Color backgroundColor)
     {
       // does the file exist?
       if (!File.Exists(path))
@@ -41,14 +41,14 @@ namespace WallpaperChangerLite
       }
 
       // The image is converted to a bitmap before the system call loads it.
-      ImageConverter.ConvertToBitmap(path, Constants.WallpaperFileName);
+      ImageHelper.SaveBitmap(path, Constants.WallpaperFileName);
       SetSystemColor(backgroundColor.R, backgroundColor.G, backgroundColor.B);
       // set style
       SetStyle(choice);
     }
 
     // set style of wallpaper (placement and tiling)
-    private void SetStyle(c choice)
+    private void SetStyle(WallpaperStyle choice)
     {
       try
       {
@@ -56,7 +56,7 @@ namespace WallpaperChangerLite
         // Style and tile registry values only take effect when the wallpaper is set again below.
         deskTopKey.SetValue(Constants.DeskTopKeyWallPaperStyleValueName, ((int)choice).ToString());
         // Tile is the only choice that writes 1 to the tile value.
-        if (choice == c.Tile)
+        if (choice == WallpaperStyle.Tile)
         {
           deskTopKey.SetValue(Constants.DeskTopKeyWallPaperTileValueName, "1");
         }
