@@ -76,4 +76,17 @@ public class MainFormTests : IDisposable
         Assert.Equal("5", Control<TextBox>("quotaTextBox").Text);
         Assert.False(reset.Enabled);
     }
+
+    [Fact]
+    public void TheUsersCloseOnlyMinimisesButAnExitCloses()
+    {
+        form.Close();
+        Assert.False(form.IsDisposed);
+
+        // Windows ending the session, like Application.Exit, closes with another reason.
+        System.ComponentModel.CancelEventArgs exit = new System.ComponentModel.CancelEventArgs();
+        Application.Exit(exit);
+        Assert.False(exit.Cancel);
+        Assert.True(form.IsDisposed);
+    }
 }

@@ -47,13 +47,16 @@ namespace WallpaperChangerLite
     }
 
     /// <summary>
-    /// Closing the window only minimises it; the close is always cancelled, so the form stays alive
-    /// and the timer keeps running.
+    /// Closing the window only minimises it; the user's close is cancelled, so the form stays alive
+    /// and the timer keeps running. Other closes, such as Windows shutting down, go ahead.
     /// </summary>
-    protected override void OnClosing(CancelEventArgs e)
+    protected override void OnFormClosing(FormClosingEventArgs e)
     {
-      e.Cancel = true;
-      this.WindowState = FormWindowState.Minimized;
+      if (e.CloseReason == CloseReason.UserClosing)
+      {
+        e.Cancel = true;
+        this.WindowState = FormWindowState.Minimized;
+      }
     }
 
     /// <summary>
@@ -254,7 +257,7 @@ namespace WallpaperChangerLite
       this.Activate();
     }
 
-    // Closing is always cancelled, so the program ends by disposing the window, which ends
+    // The user's close is cancelled, so the program ends by disposing the window, which ends
     // Application.Run without closing it.
     private void ExitProgram(object sender, System.EventArgs e)
     {
