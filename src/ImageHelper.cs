@@ -82,6 +82,9 @@ public sealed class ImageHelper
 		return thumbnail;
 	}
 
+	[System.Runtime.InteropServices.DllImport("gdi32.dll")]
+	private static extern bool DeleteObject(IntPtr hObject);
+
 	/// <summary>
 	/// Abort callback for thumbnails.
 	/// </summary>
@@ -149,8 +152,10 @@ public sealed class ImageHelper
 		g.Save();
 
 		// Copying through an HBITMAP gives an image that no longer refers to b or to the file, so
-		// every GDI+ source below can be disposed.
-		Image manageLifetime = Image.FromHbitmap(b.GetHbitmap());
+		// every GDI+ source below can be disposed, and the HBITMAP is deleted once copied.
+		IntPtr hbitmap = b.GetHbitmap();
+		Image manageLifetime = Image.FromHbitmap(hbitmap);
+		DeleteObject(hbitmap);
 
 		b.Dispose();
 

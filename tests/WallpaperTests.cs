@@ -119,6 +119,39 @@ public class WallpaperTests : IDisposable
         Assert.Equal(new Size(40, 30), state.GetImage().Size);
     }
 
+    // the process's memory once the collector has freed what it can (the details' image is left to
+    // it here, when the image's hidden format name throws)
+    private static long MemoryInUse()
+    {
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        return System.Diagnostics.Process.GetCurrentProcess().WorkingSet64;
+    }
+
+    [Fact]
+    public void ChangingTheSelectionFreesTheImagesItLoaded()
+    {
+        string path = Path.Combine(dir, "big.png");
+        using (Bitmap image = new Bitmap(2000, 1500))
+        {
+            image.Save(path, ImageFormat.Png);
+        }
+        List<WallpaperItem> big = new List<WallpaperItem> { new WallpaperItem("big", path) };
+
+        // Each selection loads the 12 MB image at full size. The first ten settle the allocator;
+        // after them, none of it may stay behind.
+        long before = 0;
+        for (int selection = 0; selection < 20; selection++)
+        {
+            if (selection == 10)
+            {
+                before = MemoryInUse();
+            }
+            manager.ReplaceImages(big);
+        }
+        Assert.InRange(MemoryInUse() - before, long.MinValue, 50L << 20);
+    }
+
     [Fact]
     public void TimerIntervalHasAFiveSecondFloorConvertsUnitsAndFallsBackToOneSecond()
     {
