@@ -153,7 +153,7 @@ public class WallpaperTests : IDisposable
     }
 
     [Fact]
-    public void TimerIntervalHasAFiveSecondFloorConvertsUnitsAndFallsBackToOneSecond()
+    public void TimerIntervalHasAFiveSecondFloorConvertsUnitsFallsBackToOneSecondAndIsCapped()
     {
         RotationTimer rotation = new RotationTimer(state);
         System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)typeof(RotationTimer)
@@ -168,6 +168,8 @@ public class WallpaperTests : IDisposable
             Assert.Equal(120000, timer.Interval);
             rotation.Start(0, IntervalUnit.hours);
             Assert.Equal(1000, timer.Interval);
+            rotation.Start(25, IntervalUnit.days);
+            Assert.Equal(2147483000, timer.Interval);
             Assert.True(timer.Enabled);
         }
         finally

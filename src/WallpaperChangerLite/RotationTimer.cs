@@ -35,6 +35,9 @@ namespace WallpaperChangerLite
     // Minimum allowed interval in seconds.  Prevents GUI thread starvation at quick changes.
     private static int minimumSecondInterval = 5;
 
+    // longest interval in seconds whose milliseconds the timer can hold, about 24.8 days
+    private static int maximumInterval = int.MaxValue / 1000;
+
     // called to update the timer interval (how often to change the wallpaper)
     // and start the timer
     public void Start(int time, IntervalUnit measure)
@@ -77,12 +80,12 @@ namespace WallpaperChangerLite
     // and convert it to such that it is a legal interval
     private int CalculateTimerInterval(int amount, IntervalUnit measure)
     {
-      int result = minimumInterval;
+      long result = minimumInterval;
       // Zero or negative amounts fall back to the one-second minimum, which bypasses the
       // five-second floor for seconds.
       if (amount <= 0)
       {
-        return result;
+        return minimumInterval;
       }
       switch (measure)
       {
@@ -99,18 +102,18 @@ namespace WallpaperChangerLite
           break;
         case IntervalUnit.minutes:
           // Example: 2 minutes gives 120 seconds.
-          result = amount * (60);
+          result = amount * (60L);
           break;
         case IntervalUnit.hours:
-          result = amount * (60 * 60);
+          result = amount * (60L * 60);
           break;
         case IntervalUnit.days:
-          // One day is 86400 seconds; multiplied by 1000 in Start, about 24 days or more overflows
-          // an int.
-          result = amount * (60 * 60 * 24);
+          // One day is 86400 seconds; longer than maximumInterval, about 24.8 days, is cut to it
+          // below, as Start's milliseconds must fit an int.
+          result = amount * (60L * 60 * 24);
           break;
       }
-      return result;
+      return (int)Math.Min(result, maximumInterval);
     }
 
     // timer tick handler
