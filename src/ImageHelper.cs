@@ -79,6 +79,8 @@ public sealed class ImageHelper
 		// separate image.
 		actualImage.Dispose();
 
+		emptyImg.Dispose();
+
 		return thumbnail;
 	}
 
@@ -182,14 +184,13 @@ public sealed class ImageHelper
 		// Any of the caught failures leaves no file written and is not reported to the caller.
 		try
 		{
-			Image i = Image.FromFile(img);
-
-			// The output sits in the executable's folder with loc appended after a looked-up
-			// string, so loc is a bare file name; the format is always BMP whatever extension loc
-			// has.
-			i.Save(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + StringTable.Lookup(1048528879) + loc, ImageFormat.Bmp);
-
-			i.Dispose();
+			using (Image i = Image.FromFile(img))
+			{
+				// The output sits in the executable's folder with loc appended after a looked-up
+				// string, so loc is a bare file name; the format is always BMP whatever extension loc
+				// has.
+				i.Save(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + StringTable.Lookup(1048528879) + loc, ImageFormat.Bmp);
+			}
 		}
 		catch (ArgumentException)
 		{

@@ -73,21 +73,24 @@ public class WallpaperTests : IDisposable
     [Fact]
     public void ApplyWritesThePlacementToTheDesktopKey()
     {
-        using (RegistryKey desktop = Registry.CurrentUser.CreateSubKey(Constants.DeskTopKey))
+        // Read through a fresh key each time: in mono's registry a handle goes stale once another
+        // handle to the same key is closed.
+        Func<string, object> desktop = name => Registry.GetValue(@"HKEY_CURRENT_USER\" + Constants.DeskTopKey, name, null);
+        using (Registry.CurrentUser.CreateSubKey(Constants.DeskTopKey))
         {
             WallpaperItem image = MakeImage(dir, "a");
             manager.ReplaceImages(new List<WallpaperItem> { image });
 
             manager.SetWallpaperStyle(WallpaperStyle.Tile);
             manager.Tick();
-            Assert.Equal("3", desktop.GetValue("WallpaperStyle"));
-            Assert.Equal("1", desktop.GetValue("TileWallpaper"));
+            Assert.Equal("3", desktop("WallpaperStyle"));
+            Assert.Equal("1", desktop("TileWallpaper"));
 
             // Setting it now applies, then stops at the hidden name of the setting it records.
             manager.SetWallpaperStyle(WallpaperStyle.Stretch);
             Assert.Throws<ArgumentNullException>(() => manager.ApplyWallpaper(image));
-            Assert.Equal("2", desktop.GetValue("WallpaperStyle"));
-            Assert.Equal("0", desktop.GetValue("TileWallpaper"));
+            Assert.Equal("2", desktop("WallpaperStyle"));
+            Assert.Equal("0", desktop("TileWallpaper"));
             Assert.Equal(2, DesktopCalls("SystemParametersInfo").Length);
         }
     }

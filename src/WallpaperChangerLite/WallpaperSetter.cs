@@ -52,17 +52,19 @@ namespace WallpaperChangerLite
     {
       try
       {
-        RegistryKey deskTopKey = Registry.CurrentUser.OpenSubKey(Constants.DeskTopKey, true);
-        // Style and tile registry values only take effect when the wallpaper is set again below.
-        deskTopKey.SetValue(Constants.DeskTopKeyWallPaperStyleValueName, ((int)choice).ToString());
-        // Tile is the only choice that writes 1 to the tile value.
-        if (choice == WallpaperStyle.Tile)
+        using (RegistryKey deskTopKey = Registry.CurrentUser.OpenSubKey(Constants.DeskTopKey, true))
         {
-          deskTopKey.SetValue(Constants.DeskTopKeyWallPaperTileValueName, "1");
-        }
-        else
-        {
-          deskTopKey.SetValue(Constants.DeskTopKeyWallPaperTileValueName, "0");
+          // Style and tile registry values only take effect when the wallpaper is set again below.
+          deskTopKey.SetValue(Constants.DeskTopKeyWallPaperStyleValueName, ((int)choice).ToString());
+          // Tile is the only choice that writes 1 to the tile value.
+          if (choice == WallpaperStyle.Tile)
+          {
+            deskTopKey.SetValue(Constants.DeskTopKeyWallPaperTileValueName, "1");
+          }
+          else
+          {
+            deskTopKey.SetValue(Constants.DeskTopKeyWallPaperTileValueName, "0");
+          }
         }
       }
       catch (Exception e)
