@@ -78,7 +78,7 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
-    public void TheUsersCloseOnlyMinimisesButAnExitCloses()
+    public void TheUsersCloseIsCancelledButAnExitCloses()
     {
         form.Close();
         Assert.False(form.IsDisposed);
