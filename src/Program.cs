@@ -66,7 +66,7 @@ static class Program
 				app_helper.SetObserver(main_form);
 
 				// restore the program state
-				setter.SetStatusView(settings);
+				setter.SetSettings(settings);
 
 				// load the playlist named in the settings
 				setter.TryLoadPlaylist(settings.ReadSetting(StringTable.Lookup(1048527993)));

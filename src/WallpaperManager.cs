@@ -7,19 +7,19 @@ using WallpaperChangerLite;
 
 /// <summary>
 /// Links the view's buttons to the WallpaperState model and the rotation timer. The views are
-/// attached later through SetStatusView and SetWallpaperView.
+/// attached later through SetSettings and SetWallpaperView.
 /// </summary>
 public sealed class WallpaperManager
 {
-    public WallpaperManager(WallpaperState m)
+    public WallpaperManager(WallpaperState model)
     {
-        _model = m;
+        _model = model;
         _setter = new WallpaperSetter();
 
-        _timer = new RotationTimer(m);
-        // Stays null until SetStatusView is called, so AddImage and TryLoadPlaylist check it
+        _timer = new RotationTimer(model);
+        // Stays null until SetSettings is called, so SavePlaylist and TryLoadPlaylist check it
         // before use.
-        _statusView = null;
+        _settings = null;
     }
 
     #region Actions
@@ -30,13 +30,13 @@ public sealed class WallpaperManager
         _timer.OnTick(null, null);
     }
 
-    public void AddImage(string path)
+    public void SavePlaylist(string path)
     {
         PlaylistStore store = new PlaylistStore();
         store.SavePlaylist(path, _model.GetImages(), true);
-        if (_statusView != null)
+        if (_settings != null)
         {
-            _statusView.WriteSetting(StringTable.Lookup(1048527993), path);
+            _settings.WriteSetting(StringTable.Lookup(1048527993), path);
         }
 
         if (_view != null)
@@ -64,9 +64,9 @@ public sealed class WallpaperManager
             _model.NotifyObservers(PlaylistOption.Wallpaper);
             _model.NotifyObservers(PlaylistOption.Model);
 
-            if (_statusView != null)
+            if (_settings != null)
             {
-                _statusView.WriteSetting(StringTable.Lookup(1048527993), path);
+                _settings.WriteSetting(StringTable.Lookup(1048527993), path);
             }
 
             if (_view != null)
@@ -77,9 +77,9 @@ public sealed class WallpaperManager
             // Resume applies the item after the last applied path, read under the same key
             // ApplyWallpaper writes. If that path is the final item or is not found, the first
             // item is used: with A, B, C and last C, A is applied.
-            if (_view != null && _statusView != null && _view.ShouldResume())
+            if (_view != null && _settings != null && _view.ShouldResume())
             {
-                string lastPath = _statusView.ReadSetting(StringTable.Lookup(1048527953));
+                string lastPath = _settings.ReadSetting(StringTable.Lookup(1048527953));
                 WallpaperItem next = null;
                 for (int index = 0; index < items.Count; index++)
                 {
@@ -116,7 +116,7 @@ public sealed class WallpaperManager
         _timer.Start(value, unit);
     }
 
-    public void StartTimer()
+    public void StopTimer()
     {
         _timer.Stop();
     }
@@ -179,7 +179,7 @@ public sealed class WallpaperManager
 
         _setter.Apply(item.GetPath(), _model.GetPlacement(), _model.GetBackgroundColor());
         // Records the path so a later resume can continue after it.
-        _statusView.WriteSetting(StringTable.Lookup(1048527953), item.GetPath());
+        _settings.WriteSetting(StringTable.Lookup(1048527953), item.GetPath());
     }
 
     public void SetWallpaperStyle(WallpaperStyle style)
@@ -192,14 +192,14 @@ public sealed class WallpaperManager
     private WallpaperState _model;
     private WallpaperSetter _setter;
     private RotationTimer _timer;
-    private Settings2 _statusView;
+    private Settings2 _settings;
     private MainForm _view;
 
     #region Viewer Listeners
 
-    public void SetStatusView(Settings2 view)
+    public void SetSettings(Settings2 settings)
     {
-        _statusView = view;
+        _settings = settings;
     }
 
     public void SetWallpaperView(MainForm view)

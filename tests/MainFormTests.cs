@@ -24,7 +24,7 @@ public class MainFormTests : IDisposable
         WallpaperManager manager = new WallpaperManager(state);
         form = new MainForm(manager, state, settings);
         state.SetObserver(form);
-        manager.SetStatusView(settings);
+        manager.SetSettings(settings);
         form.Show();
     }
 

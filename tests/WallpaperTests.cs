@@ -24,12 +24,12 @@ public class WallpaperTests : IDisposable
         desktopLog = Path.Combine(dir, "desktop.log");
         Environment.SetEnvironmentVariable("USER32_STUB_STATE", desktopLog);
         manager = new WallpaperManager(state);
-        manager.SetStatusView(new Settings2());
+        manager.SetSettings(new Settings2());
     }
 
     public void Dispose()
     {
-        manager.StartTimer();
+        manager.StopTimer();
         Directory.Delete(dir, true);
     }
 

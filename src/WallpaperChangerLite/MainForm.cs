@@ -174,7 +174,7 @@ namespace WallpaperChangerLite
       toolStripMenuItem8.Click += new System.EventHandler(SetWallpaperNow);
       toolStripMenuItem9.Click += new System.EventHandler(NextWallpaper);
       toolStripMenuItem10.Click += new System.EventHandler(StartRotating);
-      toolStripMenuItem11.Click += delegate { parent.StartTimer(); };
+      toolStripMenuItem11.Click += delegate { parent.StopTimer(); };
       toolStripMenuItem12.Click += delegate { ChangeItems(parent.AddImages, listBox1.Items); };
       toolStripMenuItem13.Click += delegate { ChangeItems(parent.SkipImages, listBox1.SelectedItems); };
       toolStripMenuItem14.Click += delegate { ChangeItems(parent.RemoveImages, listBox1.SelectedItems); };
@@ -224,7 +224,7 @@ namespace WallpaperChangerLite
       SaveFileDialog dialog = new SaveFileDialog();
       if (dialog.ShowDialog() == DialogResult.OK)
       {
-        parent.AddImage(dialog.FileName);
+        parent.SavePlaylist(dialog.FileName);
       }
     }
 
