@@ -50,7 +50,7 @@ public sealed class Settings2
 	/// <summary>
 	/// Unit of interval to change.
 	/// </summary>
-	private IntervalUnit timezone = IntervalUnit.minutes;
+	private IntervalUnit interval_unit = IntervalUnit.minutes;
 	#endregion
 
 	#endregion
@@ -67,7 +67,7 @@ public sealed class Settings2
 		log_desktop = false;
 		write_wallpapers = false;
 		interval = 5;
-		timezone = IntervalUnit.minutes;
+		interval_unit = IntervalUnit.minutes;
 	}
 
 	#region Accessors & Mutators
@@ -87,14 +87,14 @@ public sealed class Settings2
 	/// <returns>The unit of the interval to change</returns>
 	public IntervalUnit GetIntervalUnit()
 	{
-		return timezone;
+		return interval_unit;
 	}
 
 	/// <summary>
 	/// Gets whether to log changed desktop to disk on a change.
 	/// </summary>
 	/// <returns>Whether to log the desktop</returns>
-	public bool GetOptionA()
+	public bool GetLogDesktop()
 	{
 		return log_desktop;
 	}
@@ -103,7 +103,7 @@ public sealed class Settings2
 	/// Gets whether to write each wallpaper to disk on a change.
 	/// </summary>
 	/// <returns>Whether to write each wallpaper to disk</returns>
-	public bool GetOptionB()
+	public bool GetWriteWallpapers()
 	{
 		return write_wallpapers;
 	}
@@ -325,19 +325,19 @@ public sealed class Settings2
 		// empty value, keeps the current unit.
 		if (unit.Equals(IntervalUnit.seconds.ToString()))
 		{
-			timezone = IntervalUnit.seconds;
+			interval_unit = IntervalUnit.seconds;
 		}
 		else if (unit.Equals(IntervalUnit.minutes.ToString()))
 		{
-			timezone = IntervalUnit.minutes;
+			interval_unit = IntervalUnit.minutes;
 		}
 		else if (unit.Equals(IntervalUnit.hours.ToString()))
 		{
-			timezone = IntervalUnit.hours;
+			interval_unit = IntervalUnit.hours;
 		}
 		else if (unit.Equals(IntervalUnit.days.ToString()))
 		{
-			timezone = IntervalUnit.days;
+			interval_unit = IntervalUnit.days;
 		}
 
 		#endregion
@@ -345,15 +345,13 @@ public sealed class Settings2
 
 	private void GetSlideshowIntervalOption()
 	{
-		string sliderVal = ReadSetting(StringTable.Lookup(1048528941));
+		string intervalSetting = ReadSetting(StringTable.Lookup(1048528941));
 
 		try
 		{
 			// Any Int32 is stored as it is, including zero or a negative number; "abc" or
 			// "99999999999" leave the previous value.
-			int iolt = int.Parse(sliderVal);
-
-			interval = iolt;
+			interval = int.Parse(intervalSetting);
 		}
 		catch (ArgumentNullException)
 		{
@@ -377,9 +375,7 @@ public sealed class Settings2
 		{
 			// bool.Parse accepts "True" or "false" in any case; "1" or "yes" throw FormatException
 			// and keep the default.
-			bool wallEn = bool.Parse(logSetting);
-
-			log_desktop = wallEn;
+			log_desktop = bool.Parse(logSetting);
 		}
 		catch (ArgumentNullException)
 		{
@@ -397,9 +393,7 @@ public sealed class Settings2
 
 		try
 		{
-			bool wallEn = bool.Parse(wallSetting);
-
-			write_wallpapers = wallEn;
+			write_wallpapers = bool.Parse(wallSetting);
 		}
 		catch (ArgumentNullException)
 		{
@@ -441,8 +435,7 @@ public sealed class Settings2
 		{
 			// The value is a signed ARGB integer as Color.ToArgb produces, e.g. -4144960 is
 			// 0xFFC0C0C0, opaque silver. Load ignores the return value.
-			int bl = int.Parse(border);
-			border_color = Color.FromArgb(bl);
+			border_color = Color.FromArgb(int.Parse(border));
 			return true;
 		}
 		catch (ArgumentNullException)

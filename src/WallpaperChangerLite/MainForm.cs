@@ -35,8 +35,8 @@ namespace WallpaperChangerLite
       SetQuotaControl(false);
       backgroundColorButton.BackColor = data.GetBackgroundColor();
       SetWallpaperPlacementChoice(data.GetPlacement());
-      actionOverImageCheckBox.Checked = program.GetOptionB();
-      actionOverTimeCheckBox.Checked = program.GetOptionA();
+      actionOverImageCheckBox.Checked = program.GetWriteWallpapers();
+      actionOverTimeCheckBox.Checked = program.GetLogDesktop();
       quotaTextBox.Text = program.GetInterval().ToString();
       SetStartupChoice(program.GetIntervalUnit());
       // Nothing has been changed yet, so there is nothing to reset.
@@ -294,8 +294,8 @@ namespace WallpaperChangerLite
       data.SetBackgroundColor(program.GetBackColor());
       backgroundColorButton.BackColor = program.GetBackColor();
       SetWallpaperPlacementChoice(program.GetWallpaperStyle());
-      actionOverImageCheckBox.Checked = program.GetOptionB();
-      actionOverTimeCheckBox.Checked = program.GetOptionA();
+      actionOverImageCheckBox.Checked = program.GetWriteWallpapers();
+      actionOverTimeCheckBox.Checked = program.GetLogDesktop();
       quotaTextBox.Text = program.GetInterval().ToString();
       SetStartupChoice(program.GetIntervalUnit());
       resetButton.Enabled = false;
