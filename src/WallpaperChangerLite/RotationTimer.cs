@@ -16,10 +16,10 @@ namespace WallpaperChangerLite
       // for callback to change wallpaper on timer tick
       this.source = app;
       // Holds the interval in seconds once Start has run.
-      appCounter = 1;
+      intervalSeconds = 1;
 
       // 0 means the beginning of the list
-      appFilePathCounter = 0;
+      nextIndex = 0;
 
       // wallpaper setter
       wallpaper = new WallpaperSetter();
@@ -50,13 +50,13 @@ namespace WallpaperChangerLite
       }
 
       // start again at the beginning of the list
-      appFilePathCounter = 0;
+      nextIndex = 0;
 
       // calculate number of seconds by mulitplying together
-      appCounter = CalculateTimerInterval(time, measure);
+      intervalSeconds = CalculateTimerInterval(time, measure);
 
-      // "appCounter" is in seconds, the timer wants milliseconds
-      timer.Interval = appCounter * 1000;
+      // the timer wants milliseconds
+      timer.Interval = intervalSeconds * 1000;
 
       // enable the timer if it isn't enabled
       if (!timer.Enabled)
@@ -72,8 +72,8 @@ namespace WallpaperChangerLite
       timer.Enabled = false;
 
       // and set things to go back to where they should be
-      appFilePathCounter = 0;
-      appCounter = minimumInterval;
+      nextIndex = 0;
+      intervalSeconds = minimumInterval;
     }
 
     // calculate the time interval
@@ -121,38 +121,38 @@ namespace WallpaperChangerLite
     {
       if (this.source == null)
       {
-        appFilePathCounter = 0;
+        nextIndex = 0;
         return;
       }
 
-      List<WallpaperItem> List = this.source.AllSelectedImages();
-      if (List == null)
+      List<WallpaperItem> images = this.source.AllSelectedImages();
+      if (images == null)
       {
-        appFilePathCounter = 0;
+        nextIndex = 0;
         return;
       }
-      if (List.Count <= 0)
+      if (images.Count <= 0)
       {
-        appFilePathCounter = 0;
+        nextIndex = 0;
         return;
       }
       // The list may have shrunk since the last tick, so an index past the end goes back to the
       // first image.
-      if (List.Count <= appFilePathCounter)
+      if (images.Count <= nextIndex)
       {
-        appFilePathCounter = 0;
+        nextIndex = 0;
       }
 
-      WallpaperItem file = List[appFilePathCounter];
+      WallpaperItem file = images[nextIndex];
       wallpaper.Apply(file.GetPath(), this.source.GetPlacement(), this.source.GetBackgroundColor());
       // The counter points to the next image to show.
-      appFilePathCounter++;
+      nextIndex++;
     }
 
     private WallpaperState source;
     private WallpaperSetter wallpaper;
-    private int appCounter;
+    private int intervalSeconds;
     private System.Windows.Forms.Timer timer;
-    private int appFilePathCounter;
+    private int nextIndex;
   }
 }
