@@ -110,8 +110,7 @@ public sealed class PlaylistStore
 		// With no resolver, loading does not fetch external resources such as DTDs.
 		info.XmlResolver = null;
 
-		// This flag becomes true only when Load throws, so true means the file could not be read.
-		bool loaded = false;
+		bool failed = false;
 
 		try
 		{
@@ -120,36 +119,36 @@ public sealed class PlaylistStore
 		}
 		catch (ArgumentException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (XmlException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (DirectoryNotFoundException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (IOException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (UnauthorizedAccessException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (NotSupportedException)
 		{
-			loaded = true;
+			failed = true;
 		}
 		catch (System.Security.SecurityException)
 		{
-			loaded = true;
+			failed = true;
 		}
 
 		// Every failure here shows a warning and returns an empty list, like a missing file but
 		// with a message.
-		if (loaded)
+		if (failed)
 		{
 			// we couldn't load the playlist file
 			ShowError();
