@@ -10,21 +10,21 @@ namespace WallpaperChangerLite {
   {
     public WallpaperState()
     {
-      list = new List<WallpaperItem>();   // for wallpaper file paths to be loaded on next timer tick
-      oldList = new List<WallpaperItem>();
+      selection = new List<WallpaperItem>();   // for wallpaper file paths to be loaded on next timer tick
+      playlist = new List<WallpaperItem>();
       image = null;           // wallpaper image @ full size and color
       resizedImage = null;    // resized wallpaper image
       smallImage = null;
-      parent = null;
+      observer = null;
       desktopBackgroundColor = Drawing.Color.Silver;
       desktopWallpaperPlacement = WallpaperStyle.Center;
     }
-    private List<WallpaperItem> list;
-    private List<WallpaperItem> oldList;
+    private List<WallpaperItem> selection;
+    private List<WallpaperItem> playlist;
     private Drawing.Image image;
     private Drawing.Image resizedImage;
     private Drawing.Image smallImage;
-    private IModelObserver parent;
+    private IModelObserver observer;
     private WallpaperStyle desktopWallpaperPlacement;
     private Drawing.Color desktopBackgroundColor;
 
@@ -41,49 +41,49 @@ namespace WallpaperChangerLite {
     // the playlist, which the window lists and a save writes
     public List<WallpaperItem> GetImages()
     {
-      return oldList;
+      return playlist;
     }
 
     public void SetImages(List<WallpaperItem> items)
     {
-      oldList = new List<WallpaperItem>(items);
+      playlist = new List<WallpaperItem>(items);
     }
 
     // adds the browsed files that the playlist does not hold yet
     public void ImportImages(List<WallpaperItem> items)
     {
-      AddMissing(oldList, items);
+      AddMissing(playlist, items);
       NotifyObservers(PlaylistOption.Model);
     }
 
     // the selection, which the timer walks
     public List<WallpaperItem> AllSelectedImages()
     {
-      return list;
+      return selection;
     }
 
     public void ReplaceImages(List<WallpaperItem> items)
     {
-      list = new List<WallpaperItem>(items);
+      selection = new List<WallpaperItem>(items);
       SelectionChanged();
     }
 
     public void AddImages(List<WallpaperItem> items)
     {
-      AddMissing(list, items);
+      AddMissing(selection, items);
       SelectionChanged();
     }
 
     // skipped images leave the selection and stay in the playlist
     public void SkipImages(List<WallpaperItem> items)
     {
-      list.RemoveAll(items.Contains);
+      selection.RemoveAll(items.Contains);
       SelectionChanged();
     }
 
     public void RemoveImages(List<WallpaperItem> items)
     {
-      oldList.RemoveAll(items.Contains);
+      playlist.RemoveAll(items.Contains);
       SkipImages(items);
     }
 
@@ -125,14 +125,14 @@ namespace WallpaperChangerLite {
 
     public void SetObserver(IModelObserver observer)
     {
-      parent = observer;
+      this.observer = observer;
     }
 
     public void NotifyObservers(PlaylistOption option)
     {
-      if (parent != null)
+      if (observer != null)
       {
-        parent.ModelStateChanged(this, option);
+        observer.ModelStateChanged(this, option);
       }
     }
 
@@ -153,9 +153,9 @@ namespace WallpaperChangerLite {
     {
       Drawing.Image[] old = { image, resizedImage, smallImage };
       image = resizedImage = smallImage = null;
-      if (list.Count > 0)
+      if (selection.Count > 0)
       {
-        string path = list[0].GetPath();
+        string path = selection[0].GetPath();
         image = ImageHelper.CreateFittedImage(path, new ImageInfo(path).GetImageSize());
         resizedImage = ImageHelper.CreateFittedImage(path, resizedSize);
         smallImage = ImageHelper.CreateThumbnail(path, smallSize);
