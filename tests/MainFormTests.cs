@@ -42,7 +42,7 @@ public class MainFormTests : IDisposable
     [Fact]
     public void ShowsTheDefaultsListsTheModelAndPreviewsTheSelection()
     {
-        Assert.Equal("5", Control<TextBox>("quotaTextBox").Text);
+        Assert.Equal("5", Control<TextBox>("intervalTextBox").Text);
         Assert.Equal("minutes", Control<ComboBox>("comboBox2").SelectedItem);
         Assert.Equal("Center", Control<ComboBox>("comboBox1").SelectedItem);
         Assert.Equal(Color.Silver, Control<Button>("backgroundColorButton").BackColor);
@@ -67,13 +67,13 @@ public class MainFormTests : IDisposable
         Assert.False(reset.Enabled);
 
         Control<ComboBox>("comboBox1").SelectedIndex = 2;
-        Control<TextBox>("quotaTextBox").Text = "12";
+        Control<TextBox>("intervalTextBox").Text = "12";
         Assert.Equal(WallpaperStyle.Tile, state.GetPlacement());
         Assert.True(reset.Enabled);
 
         reset.PerformClick();
         Assert.Equal(WallpaperStyle.Center, state.GetPlacement());
-        Assert.Equal("5", Control<TextBox>("quotaTextBox").Text);
+        Assert.Equal("5", Control<TextBox>("intervalTextBox").Text);
         Assert.False(reset.Enabled);
     }
 

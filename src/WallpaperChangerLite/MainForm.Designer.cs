@@ -55,9 +55,9 @@ namespace WallpaperChangerLite
       this.label9 = new System.Windows.Forms.Label();
       this.label10 = new System.Windows.Forms.Label();
       this.label11 = new System.Windows.Forms.Label();
-      this.quotaTextBox = new WallpaperChangerLite.IntervalTextBox();
-      this.actionOverImageCheckBox = new System.Windows.Forms.CheckBox();
-      this.actionOverTimeCheckBox = new System.Windows.Forms.CheckBox();
+      this.intervalTextBox = new WallpaperChangerLite.IntervalTextBox();
+      this.writeWallpapersCheckBox = new System.Windows.Forms.CheckBox();
+      this.logDesktopCheckBox = new System.Windows.Forms.CheckBox();
       this.resetButton = new System.Windows.Forms.Button();
       this.backgroundColorButton = new System.Windows.Forms.Button();
       this.button1 = new System.Windows.Forms.Button();
@@ -359,12 +359,12 @@ namespace WallpaperChangerLite
       this.groupBox4.Controls.Add(this.label1);
       this.groupBox4.Controls.Add(this.comboBox1);
       this.groupBox4.Controls.Add(this.label2);
-      this.groupBox4.Controls.Add(this.quotaTextBox);
+      this.groupBox4.Controls.Add(this.intervalTextBox);
       this.groupBox4.Controls.Add(this.comboBox2);
       this.groupBox4.Controls.Add(this.label3);
       this.groupBox4.Controls.Add(this.backgroundColorButton);
-      this.groupBox4.Controls.Add(this.actionOverImageCheckBox);
-      this.groupBox4.Controls.Add(this.actionOverTimeCheckBox);
+      this.groupBox4.Controls.Add(this.writeWallpapersCheckBox);
+      this.groupBox4.Controls.Add(this.logDesktopCheckBox);
       this.groupBox4.Controls.Add(this.button1);
       this.groupBox4.Controls.Add(this.resetButton);
       this.groupBox4.Location = new System.Drawing.Point(514, 302);
@@ -399,11 +399,11 @@ namespace WallpaperChangerLite
       this.label2.Text = "Change every:";
       this.label2.AutoSize = true;
       //
-      // quotaTextBox
+      // intervalTextBox
       //
-      this.quotaTextBox.Location = new System.Drawing.Point(100, 48);
-      this.quotaTextBox.Name = "quotaTextBox";
-      this.quotaTextBox.Size = new System.Drawing.Size(50, 20);
+      this.intervalTextBox.Location = new System.Drawing.Point(100, 48);
+      this.intervalTextBox.Name = "intervalTextBox";
+      this.intervalTextBox.Size = new System.Drawing.Size(50, 20);
       //
       // comboBox2
       //
@@ -433,19 +433,19 @@ namespace WallpaperChangerLite
       this.backgroundColorButton.Text = "";
       this.backgroundColorButton.UseVisualStyleBackColor = false;
       //
-      // actionOverImageCheckBox
+      // writeWallpapersCheckBox
       //
-      this.actionOverImageCheckBox.Location = new System.Drawing.Point(9, 103);
-      this.actionOverImageCheckBox.Name = "actionOverImageCheckBox";
-      this.actionOverImageCheckBox.Size = new System.Drawing.Size(260, 20);
-      this.actionOverImageCheckBox.Text = "Write each wallpaper to disk";
+      this.writeWallpapersCheckBox.Location = new System.Drawing.Point(9, 103);
+      this.writeWallpapersCheckBox.Name = "writeWallpapersCheckBox";
+      this.writeWallpapersCheckBox.Size = new System.Drawing.Size(260, 20);
+      this.writeWallpapersCheckBox.Text = "Write each wallpaper to disk";
       //
-      // actionOverTimeCheckBox
+      // logDesktopCheckBox
       //
-      this.actionOverTimeCheckBox.Location = new System.Drawing.Point(9, 124);
-      this.actionOverTimeCheckBox.Name = "actionOverTimeCheckBox";
-      this.actionOverTimeCheckBox.Size = new System.Drawing.Size(260, 20);
-      this.actionOverTimeCheckBox.Text = "Log each desktop change";
+      this.logDesktopCheckBox.Location = new System.Drawing.Point(9, 124);
+      this.logDesktopCheckBox.Name = "logDesktopCheckBox";
+      this.logDesktopCheckBox.Size = new System.Drawing.Size(260, 20);
+      this.logDesktopCheckBox.Text = "Log each desktop change";
       //
       // button1
       //
@@ -463,7 +463,7 @@ namespace WallpaperChangerLite
       //
       // toolTip
       //
-      this.toolTip.SetToolTip(this.quotaTextBox, "How often the wallpaper changes when rotating");
+      this.toolTip.SetToolTip(this.intervalTextBox, "How often the wallpaper changes when rotating");
       this.toolTip.SetToolTip(this.backgroundColorButton, "The desktop colour around the wallpaper");
       //
       // MainForm

@@ -11,13 +11,13 @@ namespace WallpaperChangerLite
     /// The window registers itself with the parent through SetWallpaperView before any control is filled, so
     /// the parent can reach the window during setup.
     /// </summary>
-    public MainForm(WallpaperManager parent, WallpaperState data, Settings2 program)
+    public MainForm(WallpaperManager parent, WallpaperState data, Settings2 settings)
     {
       InitializeComponent();
 
       this.data = data;
       this.parent = parent;
-      this.program = program;
+      this.settings = settings;
 
       parent.SetWallpaperView(this);
 
@@ -32,13 +32,13 @@ namespace WallpaperChangerLite
       menuStrip.BackColor = this.BackColor;
 
       // put options on the GUI
-      SetQuotaControl(false);
+      SetIntervalControl(false);
       backgroundColorButton.BackColor = data.GetBackgroundColor();
       SetWallpaperPlacementChoice(data.GetPlacement());
-      actionOverImageCheckBox.Checked = program.GetWriteWallpapers();
-      actionOverTimeCheckBox.Checked = program.GetLogDesktop();
-      quotaTextBox.Text = program.GetInterval().ToString();
-      SetStartupChoice(program.GetIntervalUnit());
+      writeWallpapersCheckBox.Checked = settings.GetWriteWallpapers();
+      logDesktopCheckBox.Checked = settings.GetLogDesktop();
+      intervalTextBox.Text = settings.GetInterval().ToString();
+      SetIntervalUnitChoice(settings.GetIntervalUnit());
       // Nothing has been changed yet, so there is nothing to reset.
       resetButton.Enabled = false;
 
@@ -149,9 +149,9 @@ namespace WallpaperChangerLite
       showingModel = false;
     }
 
-    private void SetQuotaControl(bool readOnly)
+    private void SetIntervalControl(bool readOnly)
     {
-      quotaTextBox.ReadOnly = readOnly;
+      intervalTextBox.ReadOnly = readOnly;
     }
 
     // the choices are listed in the enum's order, which starts at 1
@@ -160,7 +160,7 @@ namespace WallpaperChangerLite
       comboBox1.SelectedIndex = (int)style - 1;
     }
 
-    private void SetStartupChoice(IntervalUnit unit)
+    private void SetIntervalUnitChoice(IntervalUnit unit)
     {
       comboBox2.SelectedIndex = (int)unit;
     }
@@ -184,9 +184,9 @@ namespace WallpaperChangerLite
       listBox1.SelectedIndexChanged += new System.EventHandler(ListSelectionChanged);
       comboBox1.SelectedIndexChanged += new System.EventHandler(PlacementChanged);
       comboBox2.SelectedIndexChanged += new System.EventHandler(OptionChanged);
-      quotaTextBox.TextChanged += new System.EventHandler(OptionChanged);
-      actionOverImageCheckBox.CheckedChanged += new System.EventHandler(OptionChanged);
-      actionOverTimeCheckBox.CheckedChanged += new System.EventHandler(OptionChanged);
+      intervalTextBox.TextChanged += new System.EventHandler(OptionChanged);
+      writeWallpapersCheckBox.CheckedChanged += new System.EventHandler(OptionChanged);
+      logDesktopCheckBox.CheckedChanged += new System.EventHandler(OptionChanged);
       backgroundColorButton.Click += new System.EventHandler(ChooseBackgroundColor);
       resetButton.Click += new System.EventHandler(ResetOptions);
     }
@@ -246,7 +246,7 @@ namespace WallpaperChangerLite
     private void StartRotating(object sender, System.EventArgs e)
     {
       int count;
-      int.TryParse(quotaTextBox.Text, out count);
+      int.TryParse(intervalTextBox.Text, out count);
       parent.SetInterval(count, (IntervalUnit)comboBox2.SelectedIndex);
     }
 
@@ -291,13 +291,13 @@ namespace WallpaperChangerLite
     // puts back the options that the settings gave
     private void ResetOptions(object sender, System.EventArgs e)
     {
-      data.SetBackgroundColor(program.GetBackColor());
-      backgroundColorButton.BackColor = program.GetBackColor();
-      SetWallpaperPlacementChoice(program.GetWallpaperStyle());
-      actionOverImageCheckBox.Checked = program.GetWriteWallpapers();
-      actionOverTimeCheckBox.Checked = program.GetLogDesktop();
-      quotaTextBox.Text = program.GetInterval().ToString();
-      SetStartupChoice(program.GetIntervalUnit());
+      data.SetBackgroundColor(settings.GetBackColor());
+      backgroundColorButton.BackColor = settings.GetBackColor();
+      SetWallpaperPlacementChoice(settings.GetWallpaperStyle());
+      writeWallpapersCheckBox.Checked = settings.GetWriteWallpapers();
+      logDesktopCheckBox.Checked = settings.GetLogDesktop();
+      intervalTextBox.Text = settings.GetInterval().ToString();
+      SetIntervalUnitChoice(settings.GetIntervalUnit());
       resetButton.Enabled = false;
     }
 
@@ -307,7 +307,7 @@ namespace WallpaperChangerLite
     private bool showingModel = false;
     private WallpaperManager parent;
     private WallpaperState data;
-    private Settings2 program;
+    private Settings2 settings;
 
     private System.ComponentModel.IContainer components;
     private GroupBox groupBox1;
@@ -321,14 +321,14 @@ namespace WallpaperChangerLite
     private ToolStripMenuItem toolStripMenuItem2;
     private ComboBox comboBox1;
     private Label label1;
-    private IntervalTextBox quotaTextBox;
+    private IntervalTextBox intervalTextBox;
     private ComboBox comboBox2;
     private Label label2;
     private Label label3;
     private Label label4;
     private Label label5;
-    private CheckBox actionOverImageCheckBox;
-    private CheckBox actionOverTimeCheckBox;
+    private CheckBox writeWallpapersCheckBox;
+    private CheckBox logDesktopCheckBox;
     private Label label6;
     private ToolStripMenuItem toolStripMenuItem3;
     private ToolStripMenuItem toolStripMenuItem4;
