@@ -56,20 +56,20 @@ static class Program
 				// set the image placement cue of the UI in the app
 				app_helper.SetStyle(cue);
 
-				// construct the wallpaper setter
-				WallpaperManager setter = new WallpaperManager(app_helper);
+				// construct the wallpaper manager
+				WallpaperManager manager = new WallpaperManager(app_helper);
 
 				// main wallpaper changer form
-				MainForm main_form = new MainForm(setter, app_helper, settings);
+				MainForm main_form = new MainForm(manager, app_helper, settings);
 
 				// register the main window with the application state
 				app_helper.SetObserver(main_form);
 
 				// restore the program state
-				setter.SetSettings(settings);
+				manager.SetSettings(settings);
 
 				// load the playlist named in the settings
-				setter.TryLoadPlaylist(settings.ReadSetting(StringTable.Lookup(1048527993)));
+				manager.TryLoadPlaylist(settings.ReadSetting(StringTable.Lookup(1048527993)));
 
 				#endregion
 
