@@ -156,7 +156,7 @@ public sealed class ImageHelper
 		// Copying through an HBITMAP gives an image that no longer refers to b or to the file, so
 		// every GDI+ source below can be disposed, and the HBITMAP is deleted once copied.
 		IntPtr hbitmap = b.GetHbitmap();
-		Image manageLifetime = Image.FromHbitmap(hbitmap);
+		Image fittedImage = Image.FromHbitmap(hbitmap);
 		DeleteObject(hbitmap);
 
 		b.Dispose();
@@ -167,7 +167,7 @@ public sealed class ImageHelper
 
 		emptyImg.Dispose();
 
-		return manageLifetime;
+		return fittedImage;
 	}
 
 	#endregion

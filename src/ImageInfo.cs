@@ -27,10 +27,10 @@ public sealed class ImageInfo
 	/// <summary>
 	/// Constructs an object with data about the given wallpaper.
 	/// </summary>
-	/// <param name="im">Path to the image</param>
-	public ImageInfo(string im)
+	/// <param name="path">Path to the image</param>
+	public ImageInfo(string path)
 	{
-		file_path = im;
+		file_path = path;
 
 		GatherValues();
 	}

@@ -73,7 +73,7 @@ namespace WallpaperChangerLite
 
       // and when we change the registry, we have to set
       // the wallpaper again so that the new style takes effect
-      SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\bypass.bmp", SPIF_UPDATEINIFILE | SPIF_SENDCHANGE);
+      SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + Constants.WallpaperFileName, SPIF_UPDATEINIFILE | SPIF_SENDCHANGE);
     }
 
     // for converting 3 bytes to one number
